@@ -9,7 +9,7 @@ namespace WebApplication1
     {
         protected void Page_Load(object sender, EventArgs e)
         {
-            // Start off with HealthyINT as 200
+            // Start off with StatusCode as 200
             if (Application["StatusCode"] == null)
             {
                 Application["StatusCode"] = 200;
